@@ -1,0 +1,877 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using RichTextBoxLinks;
+
+namespace TraVerse
+{
+	public partial class MainWindow : System.Windows.Forms.Form
+	{
+		public bool fistrime;
+		
+		public string[] Book_Names; public int[] Book_Chapters; public Random xx;
+        public string[] BookX; public int tickled; public string[] Bible;
+
+        public int[] GenVL; public int[] ExoVL; public int[] LevVL; public int[] NumVL; public int[] DeuVL; 
+        public int[] JosVL; public int[] JdgVL; public int[] RutVL; public int[] Sa1VL; public int[] Sa2VL; 
+        public int[] Ki1VL; public int[] Ki2VL; public int[] Ch1VL; public int[] Ch2VL; public int[] EzrVL; 
+        public int[] NehVL; public int[] EstVL; public int[] JobVL; public int[] PsaVL; public int[] ProVL; 
+        public int[] EccVL; public int[] SolVL; public int[] IsaVL; public int[] JerVL; public int[] LamVL; 
+        public int[] EzeVL; public int[] DanVL; public int[] HosVL; public int[] JoeVL; public int[] AmoVL; 
+        public int[] ObaVL; public int[] JonVL; public int[] MicVL; public int[] NahVL; public int[] HabVL; 
+        public int[] ZepVL; public int[] HagVL; public int[] ZecVL; public int[] MalVL; public int[] MatVL; 
+        public int[] MarVL; public int[] LukVL; public int[] JohVL; public int[] ActVL; public int[] RomVL; 
+        public int[] Co1VL; public int[] Co2VL; public int[] GalVL; public int[] EphVL; public int[] PhiVL; 
+        public int[] ColVL; public int[] Th1VL; public int[] Th2VL; public int[] Ti1VL; public int[] Ti2VL; 
+        public int[] TitVL; public int[] PhmVL; public int[] HebVL; public int[] JamVL; public int[] Pe1VL; 
+        public int[] Pe2VL; public int[] Jo1VL; public int[] Jo2VL; public int[] Jo3VL; public int[] JudVL; 
+        public int[] RevVL;
+		
+		/// <summary>
+		/// Picks the verse count for the selected chapter and rebuilds the verse list.
+		/// Chapter_Number here is the zero-based combo index, which is also the index into each
+		/// book's per-chapter verse-count array. For example, index 2 reads GenVL[2], the verse
+		/// count of chapter 3.
+		/// </summary>
+		void Set_Verses(object sender, EventArgs e)
+	    {
+	        Chapter_Number = ChapterDrop.SelectedIndex;
+		    // Only the pass where q equals Chapter_Number assigns anything. The loop and the Book
+		    // tests pick one array and one element, so Verse_Limit keeps its old value if no
+		    // branch matches.
+		    for (int q = 0; q <= Chapter_Limit; q++)
+            {
+                // Book is the zero-based BookDrop index. Branch n must read the array for the n-th
+                // entry of the book list, so the order of these branches has to follow the order
+                // of Book_Names and Book_Chapters.
+                if(Book == 0)
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = GenVL[Chapter_Number];
+                    }
+                }
+                if(Book == 1) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = ExoVL[Chapter_Number];
+                    }
+                }
+                if(Book == 2) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = LevVL[Chapter_Number];
+                    }
+                }
+                if(Book == 3) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = NumVL[Chapter_Number];
+                    }
+                }
+                if(Book == 4) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = DeuVL[Chapter_Number];
+                    }
+                }
+                if(Book == 5) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = JosVL[Chapter_Number];
+                    }
+                }
+                if(Book == 6) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = JdgVL[Chapter_Number];
+                    }
+                }
+                if(Book == 7) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = RutVL[Chapter_Number];
+                    }
+                }
+                if(Book == 8) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Sa1VL[Chapter_Number];
+                    }
+                }
+                if(Book == 9) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Sa2VL[Chapter_Number];
+                    }
+                }
+                if(Book == 10) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Ki1VL[Chapter_Number];
+                    }
+                }
+                if(Book == 11) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Ki2VL[Chapter_Number];
+                    }
+                }
+                if(Book == 12) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Ch1VL[Chapter_Number];
+                    }
+                }
+                if(Book == 13) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Ch2VL[Chapter_Number];
+                    }
+                }
+                if(Book == 14) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = EzrVL[Chapter_Number];
+                    }
+                }
+                if(Book == 15) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = NehVL[Chapter_Number];
+                    }
+                }
+                if(Book == 16) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = EstVL[Chapter_Number];
+                    }
+                }
+                if(Book == 17) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = JobVL[Chapter_Number];
+                    }
+                }
+                if(Book == 18) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = PsaVL[Chapter_Number];
+                    }
+                }
+                if(Book == 19) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = ProVL[Chapter_Number];
+                    }
+                }
+                if(Book == 20) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = EccVL[Chapter_Number];
+                    }
+                }
+                if(Book == 21) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = SolVL[Chapter_Number];
+                    }
+                }
+                if(Book == 22) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = IsaVL[Chapter_Number];
+                    }
+                }
+                if(Book == 23) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = JerVL[Chapter_Number];
+                    }
+                }
+                if(Book == 24) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = LamVL[Chapter_Number];
+                    }
+                }
+                if(Book == 25) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = EzeVL[Chapter_Number];
+                    }
+                }
+                if(Book == 26) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = DanVL[Chapter_Number];
+                    }
+                }
+                if(Book == 27) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = HosVL[Chapter_Number];
+                    }
+                }
+                if(Book == 28) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = JoeVL[Chapter_Number];
+                    }
+                }
+                if(Book == 29) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = AmoVL[Chapter_Number];
+                    }
+                }
+                if(Book == 30) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = ObaVL[Chapter_Number];
+                    }
+                }
+                if(Book == 31) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = JonVL[Chapter_Number];
+                    }
+                }
+                if(Book == 32) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = MicVL[Chapter_Number];
+                    }
+                }
+                if(Book == 33) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = NahVL[Chapter_Number];
+                    }
+                }
+                if(Book == 34) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = HabVL[Chapter_Number];
+                    }
+                }
+                if(Book == 35) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = ZepVL[Chapter_Number];
+                    }
+                }
+                if(Book == 36) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = HagVL[Chapter_Number];
+                    }
+                }
+                if(Book == 37) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = ZecVL[Chapter_Number];
+                    }
+                }
+                if(Book == 38) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = MalVL[Chapter_Number];
+                    }
+                }
+                if(Book == 39) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = MatVL[Chapter_Number];
+                    }
+                }
+                if(Book == 40) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = MarVL[Chapter_Number];
+                    }
+                }
+                if(Book == 41) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = LukVL[Chapter_Number];
+                    }
+                }
+                if(Book == 42) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = JohVL[Chapter_Number];
+                    }
+                }
+                if(Book == 43) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = ActVL[Chapter_Number];
+                    }
+                }
+                if(Book == 44) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = RomVL[Chapter_Number];
+                    }
+                }
+                if(Book == 45) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Co1VL[Chapter_Number];
+                    }
+                }
+                if(Book == 46) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Co2VL[Chapter_Number];
+                    }
+                }
+                if(Book == 47) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = GalVL[Chapter_Number];
+                    }
+                }
+                if(Book == 48) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = EphVL[Chapter_Number];
+                    }
+                }
+                if(Book == 49) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = PhiVL[Chapter_Number];
+                    }
+                }
+                if(Book == 50) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = ColVL[Chapter_Number];
+                    }
+                }
+                if(Book == 51) 
+                {
+                    if(q == Chapter_Number) 
+                    {
+                        Verse_Limit = Th1VL[Chapter_Number];
+                    }
+                }
+                if(Book == 52) 
+                {
+                    if(q == Chapter_Number) 
+                    {
+                        Verse_Limit = Th2VL[Chapter_Number];
+                    }
+                }
+                if(Book == 53) 
+                {
+                    if(q == Chapter_Number) 
+                    {
+                        Verse_Limit = Ti1VL[Chapter_Number];
+                    }
+                }
+                if(Book == 54) 
+                {
+                    if(q == Chapter_Number) 
+                    {
+                        Verse_Limit = Ti2VL[Chapter_Number];
+                    }
+                }
+                if(Book == 55) 
+                {
+                    if(q == Chapter_Number) 
+                    {
+                        Verse_Limit = TitVL[Chapter_Number];
+                    }
+                }
+                if(Book == 56) 
+                {
+                    if(q == Chapter_Number) 
+                    {
+                        Verse_Limit = PhmVL[Chapter_Number];
+                    }
+                }
+                if(Book == 57) 
+                {
+                    if(q == Chapter_Number) 
+                    {
+                        Verse_Limit = HebVL[Chapter_Number];
+                    }
+                }
+                if(Book == 58) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = JamVL[Chapter_Number];
+                    }
+                }
+                if(Book == 59) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Pe1VL[Chapter_Number];
+                    }
+                }
+                if(Book == 60) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Pe2VL[Chapter_Number];
+                    }
+                }
+                if(Book == 61) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Jo1VL[Chapter_Number];
+                    }
+                }
+                if(Book == 62) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Jo2VL[Chapter_Number];
+                    }
+                }
+                if(Book == 63) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = Jo3VL[Chapter_Number];
+                    }
+                }
+                if(Book == 64) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = JudVL[Chapter_Number];
+                    }
+                }
+                if(Book == 65) 
+                {
+                    if(q == Chapter_Number)
+                    {
+                        Verse_Limit = RevVL[Chapter_Number];
+                    }
+                }
+            }
+		    VerseDrop.Items.Clear();
+            // Verses are listed from 1 to Verse_Limit, so list index i stands for verse i + 1.
+            VerseDrop.Items.AddRange(Enumerable.Range(1, Verse_Limit).Select(n => (object)n).ToArray());
+		    // Selecting the first verse and then calling Change_Verse scrolls the text to verse 1
+		    // of the new chapter.
+		    VerseDrop.SelectedIndex = 0;
+		  	Change_Verse(sender, e);
+	    }
+	    
+		/// <summary>
+		/// Rebuilds the chapter list and the text pane for the chosen book. Book_Chapters and
+		/// Book_Names are indexed by the same BookDrop index.
+		/// </summary>
+		void Change_Book(object sender, System.EventArgs e)
+	    {
+            Book = BookDrop.SelectedIndex;
+			
+            ChapterDrop.Items.Clear();
+          	
+          	Chapter_Limit = Book_Chapters[Book];
+          	
+            // Chapters are listed from 1 to Chapter_Limit, so list index i stands for chapter i +
+            // 1.
+            ChapterDrop.Items.AddRange(Enumerable.Range(1, Chapter_Limit).Select(n => (object)n).ToArray());
+
+          	Book_Name = Book_Names[Book];
+          	
+          	// The chapter list must be filled before an index is selected, or setting index 0 on
+          	// an empty list throws.
+          	ChapterDrop.SelectedIndex = 0;
+          	
+          	Main.Clear();
+          	
+	        // Every line of Bible that contains the book name followed by a space is appended. The
+	        // trailing space keeps a name from matching when another word just starts with the
+	        // same letters.
+	        foreach (string saint in Bible)
+            {
+                if(saint.Contains(Book_Name + " "))
+                {
+                    Main.AppendText(saint + "\r\n");
+                }
+            }
+	    }
+
+	    
+		/// <summary>
+		/// Chapter_Number and Verse_Number are one-based here, unlike the zero-based index that
+		/// Set_Verses stores.
+		/// </summary>
+		void Change_Chapter(object sender, System.EventArgs e)
+	    {
+	        Book = BookDrop.SelectedIndex;
+	        Verse_Number = VerseDrop.SelectedIndex + 1;
+	        Chapter_Number = ChapterDrop.SelectedIndex + 1;
+	        
+          	Chapter_Limit = Book_Chapters[Book];
+          	    
+    	    // Anchor_Ref has the form " chapter:verse". For example, chapter 3 verse 16 gives "
+    	    // 3:16", which is then searched for after the book name.
+    	    Anchor_Ref = " " + Chapter_Number + ":" + Verse_Number;
+            
+	        // Set_Verses runs once, when q + 1 reaches the selected chapter. It does not run if
+	        // the chapter is outside 1..Chapter_Limit.
+	        for (int q = 0; q <= Chapter_Limit-1; q++)
+            {
+                if (q + 1 == Chapter_Number)
+                {
+                    Set_Verses(sender, e);
+                }
+            }
+	    }
+	    
+		/// <summary>
+		/// Finds the text "Book_Name chapter:verse" in the pane and scrolls it into view. For
+		/// example, Book_Name "Gen" with chapter 3 and verse 16 searches for "Gen 3:16". The first
+		/// match in the pane is the one shown.
+		/// </summary>
+		void Change_Verse(object sender, System.EventArgs e)
+	    {
+            Chapter_Number = ChapterDrop.SelectedIndex + 1;
+	        Verse_Number = VerseDrop.SelectedIndex + 1;
+	        
+	        Anchor_Ref = " " + Chapter_Number + ":" + Verse_Number;
+            
+	        // The search runs only when Verse_Number falls within 0..Verse_Limit.
+	        for (int q = 0; q <= Verse_Limit; q++)
+            {
+                if (Verse_Number == q)
+                {
+                	Main.Find(Book_Name + Anchor_Ref);
+              		Main.ScrollToCaret();
+                }
+            }
+	    }
+	    
+	    void AutoCopy(object sender, System.EventArgs e)
+	    {
+	    	// An empty selection leaves the clipboard as it is. Clipboard.SetText throws on an
+	    	// empty string.
+	    	if(Main.SelectedText != "")
+		    {
+	            // Surrounding whitespace and line breaks are dropped before copying.
+	            Clipboard.SetText(Main.SelectedText.Trim());
+		    }
+	    }
+	    
+	    /// <summary>
+	    /// A left click toggles the window. From the normal state it hides to the tray, as the
+	    /// close button does; otherwise it is restored and shown in the taskbar again.
+	    /// </summary>
+	    void TrayIcon_MouseClick(object sender, MouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Left)
+				if (WindowState == FormWindowState.Normal)
+					CloseButton_Click(sender, e);
+				else
+				{
+					WindowState = FormWindowState.Normal;
+					ShowInTaskbar = true;
+				}
+		}
+	    
+		/// <summary>
+		/// Each tick adds to ticks. A random verse is shown only when ticks reaches tickled, so the
+		/// gap between verses is tickled × timer1.Interval.
+		/// </summary>
+		void timer1_Tick(object sender, System.EventArgs e)
+		{
+			// On the first tick only, the verse link is moved into place and facemo is hidden.
+			if(fistrime)
+			{
+				Noobsauce.Location = new Point(421,14); fistrime = false; facemo.Visible = false;
+			}
+			ticks++;
+			if(ticks == tickled)
+			{
+				// Random.Next excludes the upper bound, so the index runs from 0 to 31100. Bible
+				// must therefore hold at least 31101 lines.
+				toober = xx.Next(0, 31101);
+				RandomVerse = Bible[toober];
+				
+				int plentymoney = 0;
+				
+				char[] divider = new char[] { ' ' };
+				// The line is split at spaces. The first word is taken as the book name and the
+				// second as "chapter:verse". For a line starting "Gen 3:16", noobI is "Gen",
+				// noobII is "3" and noobIII is "16". These fields are kept for the link-click
+				// handlers.
+				string[] morey = RandomVerse.Split(divider);
+							noobI = morey[0];
+				string anotherline = morey[1];
+				
+				char[] divider2 = new char[] { ':' };
+				
+				string[] splitnow = anotherline.Split(divider2);
+				noobII = splitnow[0];
+				noobIII = splitnow[1];
+				
+				Noobsauce.Text = morey[0] + " " + morey[1];
+				
+				// Book_Names and BookX are parallel arrays. A matching short name is replaced by
+				// the BookX entry at the same index, which is used in the balloon title.
+				foreach (string my in Book_Names)
+				{
+					if(morey[0].Trim().Equals(my.Trim()))
+					{
+						morey[0] = BookX[plentymoney];
+					}
+					plentymoney++;
+				}
+				
+				TipTitle = "Random Verse: " + morey[0] + " " + morey[1];
+				
+			    // The balloon timeout is set to the timer interval.
+			    TrayIcon.ShowBalloonTip(timer1.Interval, TipTitle, RandomVerse, ToolTipIcon.Info);
+			    
+			    // Restarts the count, so the next verse comes after another tickled ticks.
+			    ticks=0;
+		   	}
+		}
+		
+	    /// <summary>
+	    /// "Close" only minimizes the window and removes it from the taskbar. The tray icon stays,
+	    /// and the app exits only through the exit menu item.
+	    /// </summary>
+	    void CloseButton_Click(object sender, System.EventArgs e)
+		{
+		    WindowState = FormWindowState.Minimized;
+		    ShowInTaskbar = false;
+		}
+		
+		void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+		
+			// The index is shifted by one, so choice 1 is the first list entry. No selection
+			// (index -1) gives 0 and falls to the default of 30 seconds.
+			int choice = comboBox1.SelectedIndex + 1;
+			
+			switch(choice)
+			{
+				case (1):
+					// Stopping and starting restarts the countdown at the new interval. The ticks
+					// counter is not reset here.
+					timer1.Stop();
+					timer1.Interval = 60000; // 1 minute
+					timer1.Start();
+				break;
+				
+				case (2):
+					timer1.Stop();
+					timer1.Interval = 300000; // 5 minutes
+					timer1.Start();
+				break;
+
+				case (3):
+					timer1.Stop();
+					timer1.Interval = 600000; // 10 minutes
+					timer1.Start();
+				break;
+				
+				case (4):
+					timer1.Stop();
+					timer1.Interval = 900000; // 15 minutes
+					timer1.Start();
+				break;
+				
+				case (5):
+					timer1.Stop();
+					timer1.Interval = 1800000; // 30 minutes
+					timer1.Start();
+				break;
+
+				case (6):
+					timer1.Stop();
+					timer1.Interval = 3600000; // 1hour
+					timer1.Start();
+				break;
+				
+				case (7):
+					timer1.Stop();
+					timer1.Interval = 7200000; // 2hour
+					timer1.Start();
+				break;
+				
+				default:
+					timer1.Stop();
+					timer1.Interval = 30000; // 30 seconds
+					timer1.Start();
+				break;
+				
+			}
+		}
+		
+		void exitToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			Application.Exit();
+		}
+		
+		void TrayLogo_Click(object sender, EventArgs e)
+		{	
+			aboutmenu_Click(sender, e);
+		}
+		
+		void aboutmenu_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show("Tra-Verse is SHAREWARE!" + "\r\n" + "Copyricht 2008 IxlaNor Software, All Rights Reserved.", "Tra-Verse v1.x by IxlaNor", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		}
+		
+		void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+		}
+		
+		void CloseButton_MouseDown(object sender, MouseEventArgs e)
+		{
+		    CloseButton.BackgroundImage = TraVerse.Properties.Resources.traxdwn;
+		}
+		
+		void CloseButton_MouseUp(object sender, MouseEventArgs e)
+		{
+		    CloseButton.BackgroundImage = TraVerse.Properties.Resources.trax1;
+		}
+		
+		/// <summary>
+		/// Jumps the reader to the verse shown in the link, using the parts saved by the last
+		/// random verse.
+		/// </summary>
+		void Noobsauce_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+		int plentymoney = 0;
+		foreach (string my in Book_Names)
+		{
+			if(noobI.Trim().Equals(my.Trim()))
+			{
+					noobI = BookX[plentymoney];
+					int okay = new int();
+					// BookDrop is searched by the BookX name, which must be text the book list
+					// starts with. If nothing matches, FindString returns -1.
+					okay = BookDrop.FindString(noobI);
+					// The book is selected before the chapter and verse, because the chapter and
+					// verse indexes refer to the lists that belong to that book.
+					BookDrop.SelectedIndex = okay;
+					
+        			// noobII and noobIII are one-based numbers parsed from the text. int.Parse
+        			// throws if the text is not numeric.
+        			int okay2 = int.Parse(noobII);
+					ChapterDrop.SelectedIndex = okay2 - 1;
+					
+					int okay3 = int.Parse(noobIII);
+					VerseDrop.SelectedIndex = okay3 - 1;
+			}
+			plentymoney++;
+		}
+		}
+		
+		/// <summary>
+		/// An overload with plain EventArgs that does the same jump as the handler above.
+		/// </summary>
+		void Noobsauce_LinkClicked(object sender, EventArgs e)
+		{
+		int plentymoney = 0;
+		foreach (string my in Book_Names)
+		{
+			if(noobI.Trim().Equals(my.Trim()))
+			{
+					noobI = BookX[plentymoney];
+					int okay = new int();
+					okay = BookDrop.FindString(noobI);
+					BookDrop.SelectedIndex = okay;
+					
+        			int okay2 = int.Parse(noobII);
+					ChapterDrop.SelectedIndex = okay2 - 1;
+					
+					int okay3 = int.Parse(noobIII);
+					VerseDrop.SelectedIndex = okay3 - 1;
+			}
+			plentymoney++;
+		}
+		}
+		
+		/// <summary>
+		/// Shrinks the text by one unit at a time, to no less than 8. A new Font is built because a
+		/// Font's size cannot be changed in place. The name, style and unit are kept.
+		/// </summary>
+		void button1_Click(object sender, EventArgs e)
+		{
+			//decrease font
+			if(Main.Font.Size > 8)
+			{
+				float hi = Main.Font.Size;
+				hi = hi - 1;
+				Main.Font = new Font(Main.Font.Name, hi, Main.Font.Style, Main.Font.Unit);
+			}
+		}
+		void button2_Click(object sender, EventArgs e)
+		{
+			//increase font on this form
+			if(Main.Font.Size < 64)
+			{
+				float hi = Main.Font.Size;
+				hi = hi + 1;
+				Main.Font = new Font(Main.Font.Name, hi, Main.Font.Style, Main.Font.Unit);
+			}
+		}
+	}
+}
