@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using RichTextBoxLinks;
@@ -13,6 +14,11 @@ namespace TraVerse
 		
 		public string[] Book_Names; public int[] Book_Chapters; public Random xx;
         public string[] BookX; public int tickled; public string[] Bible;
+
+        public int Book; public int Chapter_Number; public int Chapter_Limit; public int Verse_Limit;
+        public int Verse_Number; public int ticks; public int toober;
+        public string Book_Name; public string Anchor_Ref; public string RandomVerse;
+        public string noobI; public string noobII; public string noobIII; public string TipTitle;
 
         public int[] GenVL; public int[] ExoVL; public int[] LevVL; public int[] NumVL; public int[] DeuVL; 
         public int[] JosVL; public int[] JdgVL; public int[] RutVL; public int[] Sa1VL; public int[] Sa2VL; 
@@ -28,6 +34,102 @@ namespace TraVerse
         public int[] TitVL; public int[] PhmVL; public int[] HebVL; public int[] JamVL; public int[] Pe1VL; 
         public int[] Pe2VL; public int[] Jo1VL; public int[] Jo2VL; public int[] Jo3VL; public int[] JudVL; 
         public int[] RevVL;
+
+		public MainWindow()
+		{
+			InitializeComponent();
+			
+			Book_Names = new string[] { "Gen", "Exo", "Lev", "Num", "Deu", "Jos", "Jdg", "Rut", "Sa1", "Sa2",
+				"Ki1", "Ki2", "Ch1", "Ch2", "Ezr", "Neh", "Est", "Job", "Psa", "Pro", "Ecc", "Sol", "Isa",
+				"Jer", "Lam", "Eze", "Dan", "Hos", "Joe", "Amo", "Oba", "Jon", "Mic", "Nah", "Hab", "Zep",
+				"Hag", "Zec", "Mal", "Mat", "Mar", "Luk", "Joh", "Act", "Rom", "Co1", "Co2", "Gal", "Eph",
+				"Phi", "Col", "Th1", "Th2", "Ti1", "Ti2", "Tit", "Phm", "Heb", "Jam", "Pe1", "Pe2", "Jo1",
+				"Jo2", "Jo3", "Jud", "Rev" };
+			// The full names, at the same index, as the text's source spells them.
+			BookX = new string[] { "Genesis", "Exodus", "Leviticus", "Numbers", "Deuteronomy", "Joshua",
+				"Judges", "Ruth", "1 Samuel", "2 Samuel", "1 Kings", "2 Kings", "1 Chronicles",
+				"2 Chronicles", "Ezra", "Nehemiah", "Esther", "Job", "Psalms", "Proverbs", "Ecclesiastes",
+				"Solomon's Song", "Isaiah", "Jeremiah", "Lamentations", "Ezekiel", "Daniel", "Hosea", "Joel",
+				"Amos", "Obadiah", "Jonah", "Micah", "Nahum", "Habakkuk", "Zephaniah", "Haggai", "Zechariah",
+				"Malachi", "Matthew", "Mark", "Luke", "John", "Acts", "Romans", "1 Corinthians",
+				"2 Corinthians", "Galatians", "Ephesians", "Philippians", "Colossians", "1 Thessalonians",
+				"2 Thessalonians", "1 Timothy", "2 Timothy", "Titus", "Philemon", "Hebrews", "James",
+				"1 Peter", "2 Peter", "1 John", "2 John", "3 John", "Jude", "Revelation" };
+			Book_Chapters = new int[] { 50, 40, 27, 36, 34, 24, 21, 4, 31, 24, 22, 25, 29, 36, 10, 13, 10,
+				42, 150, 31, 12, 8, 66, 52, 5, 48, 12, 14, 3, 9, 1, 4, 7, 3, 3, 3, 2, 14, 4, 28, 16, 24, 21,
+				28, 16, 16, 13, 6, 6, 4, 4, 5, 3, 6, 4, 3, 1, 13, 5, 5, 3, 5, 1, 1, 1, 22 };
+			
+			Bible = Read_Bible(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "verses-1769.json"));
+			
+			GenVL = Verse_Counts("Gen"); ExoVL = Verse_Counts("Exo"); LevVL = Verse_Counts("Lev");
+			NumVL = Verse_Counts("Num"); DeuVL = Verse_Counts("Deu"); JosVL = Verse_Counts("Jos");
+			JdgVL = Verse_Counts("Jdg"); RutVL = Verse_Counts("Rut"); Sa1VL = Verse_Counts("Sa1");
+			Sa2VL = Verse_Counts("Sa2"); Ki1VL = Verse_Counts("Ki1"); Ki2VL = Verse_Counts("Ki2");
+			Ch1VL = Verse_Counts("Ch1"); Ch2VL = Verse_Counts("Ch2"); EzrVL = Verse_Counts("Ezr");
+			NehVL = Verse_Counts("Neh"); EstVL = Verse_Counts("Est"); JobVL = Verse_Counts("Job");
+			PsaVL = Verse_Counts("Psa"); ProVL = Verse_Counts("Pro"); EccVL = Verse_Counts("Ecc");
+			SolVL = Verse_Counts("Sol"); IsaVL = Verse_Counts("Isa"); JerVL = Verse_Counts("Jer");
+			LamVL = Verse_Counts("Lam"); EzeVL = Verse_Counts("Eze"); DanVL = Verse_Counts("Dan");
+			HosVL = Verse_Counts("Hos"); JoeVL = Verse_Counts("Joe"); AmoVL = Verse_Counts("Amo");
+			ObaVL = Verse_Counts("Oba"); JonVL = Verse_Counts("Jon"); MicVL = Verse_Counts("Mic");
+			NahVL = Verse_Counts("Nah"); HabVL = Verse_Counts("Hab"); ZepVL = Verse_Counts("Zep");
+			HagVL = Verse_Counts("Hag"); ZecVL = Verse_Counts("Zec"); MalVL = Verse_Counts("Mal");
+			MatVL = Verse_Counts("Mat"); MarVL = Verse_Counts("Mar"); LukVL = Verse_Counts("Luk");
+			JohVL = Verse_Counts("Joh"); ActVL = Verse_Counts("Act"); RomVL = Verse_Counts("Rom");
+			Co1VL = Verse_Counts("Co1"); Co2VL = Verse_Counts("Co2"); GalVL = Verse_Counts("Gal");
+			EphVL = Verse_Counts("Eph"); PhiVL = Verse_Counts("Phi"); ColVL = Verse_Counts("Col");
+			Th1VL = Verse_Counts("Th1"); Th2VL = Verse_Counts("Th2"); Ti1VL = Verse_Counts("Ti1");
+			Ti2VL = Verse_Counts("Ti2"); TitVL = Verse_Counts("Tit"); PhmVL = Verse_Counts("Phm");
+			HebVL = Verse_Counts("Heb"); JamVL = Verse_Counts("Jam"); Pe1VL = Verse_Counts("Pe1");
+			Pe2VL = Verse_Counts("Pe2"); Jo1VL = Verse_Counts("Jo1"); Jo2VL = Verse_Counts("Jo2");
+			Jo3VL = Verse_Counts("Jo3"); JudVL = Verse_Counts("Jud"); RevVL = Verse_Counts("Rev");
+			
+			BookDrop.Items.AddRange(BookX);
+			xx = new Random();
+			// One tick a verse, so the interval chosen in comboBox1 is the gap between verses.
+			tickled = 1;
+			fistrime = true;
+		}
+		
+		/// <summary>
+		/// Reads the text, one verse a line in the form "Genesis 1:1":"In the beginning ...", into
+		/// lines of the form "Gen 1:1 In the beginning ...".
+		/// </summary>
+		string[] Read_Bible(string path)
+		{
+			var verses = new System.Collections.Generic.List<string>();
+			foreach (string line in File.ReadLines(path))
+			{
+				// The lines of the braces around the verses hold no reference.
+				int split = line.IndexOf("\":\"");
+				if (split < 0)
+					continue;
+				string reference = line.Substring(1, split - 1);
+				int space = reference.LastIndexOf(' ');
+				string text = line.Substring(split + 3).TrimEnd(',');
+				verses.Add(Book_Names[Array.IndexOf(BookX, reference.Substring(0, space))] + reference.Substring(space)
+					+ " " + text.Substring(0, text.Length - 1));
+			}
+			return verses.ToArray();
+		}
+		
+		/// <summary>
+		/// The verse count of each chapter of a book, index 0 for chapter 1: the number of lines of
+		/// Bible that start with "<short name> <chapter>:".
+		/// </summary>
+		int[] Verse_Counts(string name)
+		{
+			int[] counts = new int[Book_Chapters[Array.IndexOf(Book_Names, name)]];
+			foreach (string line in Bible)
+			{
+				if (line.StartsWith(name + " ", StringComparison.Ordinal))
+				{
+					int chapter = int.Parse(line.Substring(name.Length + 1, line.IndexOf(':') - name.Length - 1));
+					counts[chapter - 1]++;
+				}
+			}
+			return counts;
+		}
 		
 		/// <summary>
 		/// Picks the verse count for the selected chapter and rebuilds the verse list.
@@ -536,10 +638,6 @@ namespace TraVerse
 
           	Book_Name = Book_Names[Book];
           	
-          	// The chapter list must be filled before an index is selected, or setting index 0 on
-          	// an empty list throws.
-          	ChapterDrop.SelectedIndex = 0;
-          	
           	Main.Clear();
           	
 	        // Every line of Bible that contains the book name followed by a space is appended. The
@@ -552,6 +650,11 @@ namespace TraVerse
                     Main.AppendText(saint + "\r\n");
                 }
             }
+          	
+          	// The chapter list must be filled before an index is selected, or setting index 0 on
+          	// an empty list throws. It is selected after the pane is filled, so that the scroll to
+          	// chapter 1 verse 1 runs on the new text.
+          	ChapterDrop.SelectedIndex = 0;
 	    }
 
 	    
@@ -697,8 +800,10 @@ namespace TraVerse
 	    /// </summary>
 	    void CloseButton_Click(object sender, System.EventArgs e)
 		{
-		    WindowState = FormWindowState.Minimized;
+		    // Taken off the taskbar first: under Mono that rebuilds the window, which would undo a
+		    // minimize made before it.
 		    ShowInTaskbar = false;
+		    WindowState = FormWindowState.Minimized;
 		}
 		
 		void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -803,11 +908,11 @@ namespace TraVerse
 		{
 			if(noobI.Trim().Equals(my.Trim()))
 			{
-					noobI = BookX[plentymoney];
 					int okay = new int();
 					// BookDrop is searched by the BookX name, which must be text the book list
-					// starts with. If nothing matches, FindString returns -1.
-					okay = BookDrop.FindString(noobI);
+					// starts with. If nothing matches, FindString returns -1. noobI keeps the short
+					// name, so the next click finds the book again.
+					okay = BookDrop.FindString(BookX[plentymoney]);
 					// The book is selected before the chapter and verse, because the chapter and
 					// verse indexes refer to the lists that belong to that book.
 					BookDrop.SelectedIndex = okay;
@@ -834,9 +939,8 @@ namespace TraVerse
 		{
 			if(noobI.Trim().Equals(my.Trim()))
 			{
-					noobI = BookX[plentymoney];
 					int okay = new int();
-					okay = BookDrop.FindString(noobI);
+					okay = BookDrop.FindString(BookX[plentymoney]);
 					BookDrop.SelectedIndex = okay;
 					
         			int okay2 = int.Parse(noobII);
