@@ -9,6 +9,9 @@ namespace TraVerse
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+				// Mono's NotifyIcon does not join the container it is given; left to the finalizer,
+				// it keeps the process from ending.
+				TrayIcon.Dispose();
 			}
 			base.Dispose(disposing);
 		}
