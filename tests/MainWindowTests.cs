@@ -89,14 +89,20 @@ namespace VerseReader.Tests
 		}
 
 		[Fact]
-		public void PickChapterAndVerse_ListsVersesAndSelectsTheVerse()
+		public void PickChapter_ListsItsVersesAndShowsVerseOne()
 		{
 			Control<ComboBox>("BookDrop").SelectedIndex = 0;
 			Control<ComboBox>("ChapterDrop").SelectedIndex = 2;
 
 			Assert.Equal(24, Control<ComboBox>("VerseDrop").Items.Count);
 			Assert.Equal("Gen 3:1", Pane.SelectedText);
+		}
 
+		[Fact]
+		public void PickVerse_SelectsItInThePane()
+		{
+			Control<ComboBox>("BookDrop").SelectedIndex = 0;
+			Control<ComboBox>("ChapterDrop").SelectedIndex = 2;
 			Control<ComboBox>("VerseDrop").SelectedIndex = 15;
 
 			Assert.Equal("Gen 3:16", Pane.SelectedText);
