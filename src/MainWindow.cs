@@ -640,12 +640,11 @@ namespace TraVerse
           	
           	Main.Clear();
           	
-	        // Every line of Bible that contains the book name followed by a space is appended. The
-	        // trailing space keeps a name from matching when another word just starts with the
-	        // same letters.
+	        // Every line of Bible that starts with the book name followed by a space is appended:
+	        // the lines of that book, and not those whose text holds the name as a word.
 	        foreach (string saint in Bible)
             {
-                if(saint.Contains(Book_Name + " "))
+                if(saint.StartsWith(Book_Name + " "))
                 {
                     Main.AppendText(saint + "\r\n");
                 }
@@ -710,9 +709,9 @@ namespace TraVerse
 	    
 	    void AutoCopy(object sender, System.EventArgs e)
 	    {
-	    	// An empty selection leaves the clipboard as it is. Clipboard.SetText throws on an
-	    	// empty string.
-	    	if(Main.SelectedText != "")
+	    	// An empty or all-whitespace selection leaves the clipboard as it is. Clipboard.SetText
+	    	// throws on an empty string.
+	    	if(Main.SelectedText.Trim() != "")
 		    {
 	            // Surrounding whitespace and line breaks are dropped before copying.
 	            Clipboard.SetText(Main.SelectedText.Trim());

@@ -166,7 +166,7 @@ namespace VerseReader.Tests
 		}
 
 		[Fact]
-		public void MouseUpInPane_CopiesTrimmedSelectionAndLeavesClipboardWhenNothingIsSelected()
+		public void MouseUpInPane_CopiesTrimmedSelectionAndLeavesClipboardWhenOnlyWhitespaceIsSelected()
 		{
 			Control<ComboBox>("BookDrop").SelectedIndex = 7;
 			MouseEventArgs release = new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0);
@@ -177,6 +177,10 @@ namespace VerseReader.Tests
 
 			Clipboard.SetText("kept");
 			Pane.Select(0, 0);
+			Raise(Pane, "OnMouseUp", release);
+			Assert.Equal("kept", Clipboard.GetText());
+
+			Pane.Select(Pane.Text.IndexOf("\nRut 1:2"), 1);
 			Raise(Pane, "OnMouseUp", release);
 			Assert.Equal("kept", Clipboard.GetText());
 		}
