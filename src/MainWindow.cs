@@ -10,15 +10,15 @@ namespace TraVerse
 {
 	public partial class MainWindow : System.Windows.Forms.Form
 	{
-		public bool fistrime;
+		public bool First_Tick;
 		
-		public string[] Book_Names; public int[] Book_Chapters; public Random xx;
-        public string[] BookX; public int tickled; public string[] Bible;
+		public string[] Book_Names; public int[] Book_Chapters; public Random Randomizer;
+        public string[] Book_Full_Names; public int Ticks_Per_Verse; public string[] Bible;
 
         public int Book; public int Chapter_Number; public int Chapter_Limit; public int Verse_Limit;
-        public int Verse_Number; public int ticks; public int toober;
+        public int Verse_Number; public int ticks; public int Random_Index;
         public string Book_Name; public string Anchor_Ref; public string RandomVerse;
-        public string noobI; public string noobII; public string noobIII; public string TipTitle;
+        public string Link_Book; public string Link_Chapter; public string Link_Verse; public string TipTitle;
 
         public int[] GenVL; public int[] ExoVL; public int[] LevVL; public int[] NumVL; public int[] DeuVL; 
         public int[] JosVL; public int[] JdgVL; public int[] RutVL; public int[] Sa1VL; public int[] Sa2VL; 
@@ -46,7 +46,7 @@ namespace TraVerse
 				"Phi", "Col", "Th1", "Th2", "Ti1", "Ti2", "Tit", "Phm", "Heb", "Jam", "Pe1", "Pe2", "Jo1",
 				"Jo2", "Jo3", "Jud", "Rev" };
 			// The full names, at the same index, as the text's source spells them.
-			BookX = new string[] { "Genesis", "Exodus", "Leviticus", "Numbers", "Deuteronomy", "Joshua",
+			Book_Full_Names = new string[] { "Genesis", "Exodus", "Leviticus", "Numbers", "Deuteronomy", "Joshua",
 				"Judges", "Ruth", "1 Samuel", "2 Samuel", "1 Kings", "2 Kings", "1 Chronicles",
 				"2 Chronicles", "Ezra", "Nehemiah", "Esther", "Job", "Psalms", "Proverbs", "Ecclesiastes",
 				"Solomon's Song", "Isaiah", "Jeremiah", "Lamentations", "Ezekiel", "Daniel", "Hosea", "Joel",
@@ -84,11 +84,11 @@ namespace TraVerse
 			Pe2VL = Verse_Counts("Pe2"); Jo1VL = Verse_Counts("Jo1"); Jo2VL = Verse_Counts("Jo2");
 			Jo3VL = Verse_Counts("Jo3"); JudVL = Verse_Counts("Jud"); RevVL = Verse_Counts("Rev");
 			
-			BookDrop.Items.AddRange(BookX);
-			xx = new Random();
+			BookDrop.Items.AddRange(Book_Full_Names);
+			Randomizer = new Random();
 			// One tick a verse, so the interval chosen in comboBox1 is the gap between verses.
-			tickled = 1;
-			fistrime = true;
+			Ticks_Per_Verse = 1;
+			First_Tick = true;
 		}
 		
 		/// <summary>
@@ -107,7 +107,7 @@ namespace TraVerse
 				string reference = line.Substring(1, split - 1);
 				int space = reference.LastIndexOf(' ');
 				string text = line.Substring(split + 3).TrimEnd(',');
-				verses.Add(Book_Names[Array.IndexOf(BookX, reference.Substring(0, space))] + reference.Substring(space)
+				verses.Add(Book_Names[Array.IndexOf(Book_Full_Names, reference.Substring(0, space))] + reference.Substring(space)
 					+ " " + text.Substring(0, text.Length - 1));
 			}
 			return verses.ToArray();
@@ -735,50 +735,50 @@ namespace TraVerse
 		}
 	    
 		/// <summary>
-		/// Each tick adds to ticks. A random verse is shown only when ticks reaches tickled, so the
-		/// gap between verses is tickled × timer1.Interval.
+		/// Each tick adds to ticks. A random verse is shown only when ticks reaches Ticks_Per_Verse,
+		/// so the gap between verses is Ticks_Per_Verse × timer1.Interval.
 		/// </summary>
 		void timer1_Tick(object sender, System.EventArgs e)
 		{
 			// On the first tick only, the verse link is moved into place and facemo is hidden.
-			if(fistrime)
+			if(First_Tick)
 			{
-				Noobsauce.Location = new Point(421,14); fistrime = false; facemo.Visible = false;
+				Noobsauce.Location = new Point(421,14); First_Tick = false; facemo.Visible = false;
 			}
 			ticks++;
-			if(ticks == tickled)
+			if(ticks == Ticks_Per_Verse)
 			{
 				// Random.Next excludes the upper bound, so the index runs from 0 to 31100. Bible
 				// must therefore hold at least 31101 lines.
-				toober = xx.Next(0, 31101);
-				RandomVerse = Bible[toober];
+				Random_Index = Randomizer.Next(0, 31101);
+				RandomVerse = Bible[Random_Index];
 				
 				int plentymoney = 0;
 				
 				char[] divider = new char[] { ' ' };
 				// The line is split at spaces. The first word is taken as the book name and the
-				// second as "chapter:verse". For a line starting "Gen 3:16", noobI is "Gen",
-				// noobII is "3" and noobIII is "16". These fields are kept for the link-click
-				// handlers.
+				// second as "chapter:verse". For a line starting "Gen 3:16", Link_Book is "Gen",
+				// Link_Chapter is "3" and Link_Verse is "16". These fields are kept for the
+				// link-click handlers.
 				string[] morey = RandomVerse.Split(divider);
-							noobI = morey[0];
+							Link_Book = morey[0];
 				string anotherline = morey[1];
 				
 				char[] divider2 = new char[] { ':' };
 				
 				string[] splitnow = anotherline.Split(divider2);
-				noobII = splitnow[0];
-				noobIII = splitnow[1];
+				Link_Chapter = splitnow[0];
+				Link_Verse = splitnow[1];
 				
 				Noobsauce.Text = morey[0] + " " + morey[1];
 				
-				// Book_Names and BookX are parallel arrays. A matching short name is replaced by
-				// the BookX entry at the same index, which is used in the balloon title.
+				// Book_Names and Book_Full_Names are parallel arrays. A matching short name is
+				// replaced by the full name at the same index, which is used in the balloon title.
 				foreach (string my in Book_Names)
 				{
 					if(morey[0].Trim().Equals(my.Trim()))
 					{
-						morey[0] = BookX[plentymoney];
+						morey[0] = Book_Full_Names[plentymoney];
 					}
 					plentymoney++;
 				}
@@ -788,7 +788,7 @@ namespace TraVerse
 			    // The balloon timeout is set to the timer interval.
 			    TrayIcon.ShowBalloonTip(timer1.Interval, TipTitle, RandomVerse, ToolTipIcon.Info);
 			    
-			    // Restarts the count, so the next verse comes after another tickled ticks.
+			    // Restarts the count, so the next verse comes after another Ticks_Per_Verse ticks.
 			    ticks=0;
 		   	}
 		}
@@ -905,23 +905,23 @@ namespace TraVerse
 		int plentymoney = 0;
 		foreach (string my in Book_Names)
 		{
-			if(noobI.Trim().Equals(my.Trim()))
+			if(Link_Book.Trim().Equals(my.Trim()))
 			{
 					int okay = new int();
-					// BookDrop is searched by the BookX name, which must be text the book list
-					// starts with. If nothing matches, FindString returns -1. noobI keeps the short
+					// BookDrop is searched by the full name, which must be text the book list
+					// starts with. If nothing matches, FindString returns -1. Link_Book keeps the short
 					// name, so the next click finds the book again.
-					okay = BookDrop.FindString(BookX[plentymoney]);
+					okay = BookDrop.FindString(Book_Full_Names[plentymoney]);
 					// The book is selected before the chapter and verse, because the chapter and
 					// verse indexes refer to the lists that belong to that book.
 					BookDrop.SelectedIndex = okay;
 					
-        			// noobII and noobIII are one-based numbers parsed from the text. int.Parse
-        			// throws if the text is not numeric.
-        			int okay2 = int.Parse(noobII);
+        			// Link_Chapter and Link_Verse are one-based numbers parsed from the text.
+        			// int.Parse throws if the text is not numeric.
+        			int okay2 = int.Parse(Link_Chapter);
 					ChapterDrop.SelectedIndex = okay2 - 1;
 					
-					int okay3 = int.Parse(noobIII);
+					int okay3 = int.Parse(Link_Verse);
 					VerseDrop.SelectedIndex = okay3 - 1;
 			}
 			plentymoney++;
@@ -936,16 +936,16 @@ namespace TraVerse
 		int plentymoney = 0;
 		foreach (string my in Book_Names)
 		{
-			if(noobI.Trim().Equals(my.Trim()))
+			if(Link_Book.Trim().Equals(my.Trim()))
 			{
 					int okay = new int();
-					okay = BookDrop.FindString(BookX[plentymoney]);
+					okay = BookDrop.FindString(Book_Full_Names[plentymoney]);
 					BookDrop.SelectedIndex = okay;
 					
-        			int okay2 = int.Parse(noobII);
+        			int okay2 = int.Parse(Link_Chapter);
 					ChapterDrop.SelectedIndex = okay2 - 1;
 					
-					int okay3 = int.Parse(noobIII);
+					int okay3 = int.Parse(Link_Verse);
 					VerseDrop.SelectedIndex = okay3 - 1;
 			}
 			plentymoney++;

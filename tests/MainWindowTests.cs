@@ -112,7 +112,7 @@ namespace VerseReader.Tests
 		[Fact]
 		public void Tick_ShowsRandomVerseInBalloonAndLink()
 		{
-			window.xx = new Random(56);
+			window.Randomizer = new Random(56);
 			string verse = window.Bible[new Random(56).Next(0, 31101)];
 
 			Raise(Component<Timer>("timer1"), "OnTick", EventArgs.Empty);
@@ -141,7 +141,7 @@ namespace VerseReader.Tests
 		[Fact]
 		public void LinkAndBalloonClicks_JumpToTheRandomVerseEveryTime()
 		{
-			window.xx = new Random(56);
+			window.Randomizer = new Random(56);
 			Raise(Component<Timer>("timer1"), "OnTick", EventArgs.Empty);
 			LinkLabel link = Control<LinkLabel>("Noobsauce");
 
