@@ -25,8 +25,8 @@ namespace TraVerse
 			this.VerseDrop = new System.Windows.Forms.ComboBox();
 			this.button1 = new System.Windows.Forms.Button();
 			this.button2 = new System.Windows.Forms.Button();
-			this.facemo = new System.Windows.Forms.PictureBox();
-			this.Noobsauce = new System.Windows.Forms.LinkLabel();
+			this.LinkPlaceholder = new System.Windows.Forms.PictureBox();
+			this.VerseLink = new System.Windows.Forms.LinkLabel();
 			this.CloseButton = new System.Windows.Forms.Button();
 			this.Main = new RichTextBoxLinks.RichTextBoxEx();
 			this.comboBox1 = new System.Windows.Forms.ComboBox();
@@ -36,7 +36,7 @@ namespace TraVerse
 			this.aboutmenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			((System.ComponentModel.ISupportInitialize)(this.TrayLogo)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.facemo)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.LinkPlaceholder)).BeginInit();
 			this.contextMenuStrip1.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -90,18 +90,18 @@ namespace TraVerse
 			this.button2.Text = "A+";
 			this.button2.Click += new System.EventHandler(this.button2_Click);
 			// 
-			// facemo
+			// LinkPlaceholder
 			// 
-			this.facemo.Location = new System.Drawing.Point(421, 14);
-			this.facemo.Name = "facemo";
-			this.facemo.Size = new System.Drawing.Size(150, 20);
+			this.LinkPlaceholder.Location = new System.Drawing.Point(421, 14);
+			this.LinkPlaceholder.Name = "LinkPlaceholder";
+			this.LinkPlaceholder.Size = new System.Drawing.Size(150, 20);
 			// 
-			// Noobsauce
+			// VerseLink
 			// 
-			this.Noobsauce.AutoSize = true;
-			this.Noobsauce.Location = new System.Drawing.Point(-200, -200);
-			this.Noobsauce.Name = "Noobsauce";
-			this.Noobsauce.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.Noobsauce_LinkClicked);
+			this.VerseLink.AutoSize = true;
+			this.VerseLink.Location = new System.Drawing.Point(-200, -200);
+			this.VerseLink.Name = "VerseLink";
+			this.VerseLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.VerseLink_LinkClicked);
 			// 
 			// CloseButton
 			// 
@@ -150,7 +150,7 @@ namespace TraVerse
 			this.TrayIcon.Icon = System.Drawing.SystemIcons.Application;
 			this.TrayIcon.Text = "Random verse";
 			this.TrayIcon.Visible = true;
-			this.TrayIcon.BalloonTipClicked += new System.EventHandler(this.Noobsauce_LinkClicked);
+			this.TrayIcon.BalloonTipClicked += new System.EventHandler(this.VerseLink_LinkClicked);
 			this.TrayIcon.MouseClick += new System.Windows.Forms.MouseEventHandler(this.TrayIcon_MouseClick);
 			// 
 			// contextMenuStrip1
@@ -182,8 +182,8 @@ namespace TraVerse
 			this.Controls.Add(this.VerseDrop);
 			this.Controls.Add(this.button1);
 			this.Controls.Add(this.button2);
-			this.Controls.Add(this.facemo);
-			this.Controls.Add(this.Noobsauce);
+			this.Controls.Add(this.LinkPlaceholder);
+			this.Controls.Add(this.VerseLink);
 			this.Controls.Add(this.CloseButton);
 			this.Controls.Add(this.Main);
 			this.Controls.Add(this.comboBox1);
@@ -191,7 +191,7 @@ namespace TraVerse
 			this.Name = "MainWindow";
 			this.Text = "King James Bible";
 			((System.ComponentModel.ISupportInitialize)(this.TrayLogo)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.facemo)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.LinkPlaceholder)).EndInit();
 			this.contextMenuStrip1.ResumeLayout(false);
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -203,8 +203,8 @@ namespace TraVerse
 		private System.Windows.Forms.ComboBox VerseDrop;
 		private System.Windows.Forms.Button button1;
 		private System.Windows.Forms.Button button2;
-		private System.Windows.Forms.PictureBox facemo;
-		private System.Windows.Forms.LinkLabel Noobsauce;
+		private System.Windows.Forms.PictureBox LinkPlaceholder;
+		private System.Windows.Forms.LinkLabel VerseLink;
 		private System.Windows.Forms.Button CloseButton;
 		private RichTextBoxLinks.RichTextBoxEx Main;
 		private System.Windows.Forms.ComboBox comboBox1;

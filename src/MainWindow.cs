@@ -740,10 +740,10 @@ namespace TraVerse
 		/// </summary>
 		void timer1_Tick(object sender, System.EventArgs e)
 		{
-			// On the first tick only, the verse link is moved into place and facemo is hidden.
+			// On the first tick only, the verse link is moved into place and its placeholder is hidden.
 			if(First_Tick)
 			{
-				Noobsauce.Location = new Point(421,14); First_Tick = false; facemo.Visible = false;
+				VerseLink.Location = new Point(421,14); First_Tick = false; LinkPlaceholder.Visible = false;
 			}
 			ticks++;
 			if(ticks == Ticks_Per_Verse)
@@ -770,7 +770,7 @@ namespace TraVerse
 				Link_Chapter = splitnow[0];
 				Link_Verse = splitnow[1];
 				
-				Noobsauce.Text = morey[0] + " " + morey[1];
+				VerseLink.Text = morey[0] + " " + morey[1];
 				
 				// Book_Names and Book_Full_Names are parallel arrays. A matching short name is
 				// replaced by the full name at the same index, which is used in the balloon title.
@@ -900,7 +900,7 @@ namespace TraVerse
 		/// Jumps the reader to the verse shown in the link, using the parts saved by the last
 		/// random verse.
 		/// </summary>
-		void Noobsauce_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		void VerseLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 		int plentymoney = 0;
 		foreach (string my in Book_Names)
@@ -931,7 +931,7 @@ namespace TraVerse
 		/// <summary>
 		/// An overload with plain EventArgs that does the same jump as the handler above.
 		/// </summary>
-		void Noobsauce_LinkClicked(object sender, EventArgs e)
+		void VerseLink_LinkClicked(object sender, EventArgs e)
 		{
 		int plentymoney = 0;
 		foreach (string my in Book_Names)

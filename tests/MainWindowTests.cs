@@ -120,9 +120,9 @@ namespace VerseReader.Tests
 			Assert.Equal(verse, window.RandomVerse);
 			Assert.StartsWith("Jo1 1:3 ", verse);
 			Assert.Equal("Random Verse: 1 John 1:3", window.TipTitle);
-			Assert.Equal("Jo1 1:3", Control<LinkLabel>("Noobsauce").Text);
-			Assert.Equal(new Point(421, 14), Control<LinkLabel>("Noobsauce").Location);
-			Assert.False(Control<PictureBox>("facemo").Visible);
+			Assert.Equal("Jo1 1:3", Control<LinkLabel>("VerseLink").Text);
+			Assert.Equal(new Point(421, 14), Control<LinkLabel>("VerseLink").Location);
+			Assert.False(Control<PictureBox>("LinkPlaceholder").Visible);
 		}
 
 		[Fact]
@@ -143,7 +143,7 @@ namespace VerseReader.Tests
 		{
 			window.Randomizer = new Random(56);
 			Raise(Component<Timer>("timer1"), "OnTick", EventArgs.Empty);
-			LinkLabel link = Control<LinkLabel>("Noobsauce");
+			LinkLabel link = Control<LinkLabel>("VerseLink");
 
 			Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
 			AssertAtRandomVerse();
