@@ -642,11 +642,11 @@ namespace TraVerse
           	
 	        // Every line of Bible that starts with the book name followed by a space is appended:
 	        // the lines of that book, and not those whose text holds the name as a word.
-	        foreach (string saint in Bible)
+	        foreach (string line in Bible)
             {
-                if(saint.StartsWith(Book_Name + " "))
+                if(line.StartsWith(Book_Name + " "))
                 {
-                    Main.AppendText(saint + "\r\n");
+                    Main.AppendText(line + "\r\n");
                 }
             }
           	
@@ -753,37 +753,33 @@ namespace TraVerse
 				Random_Index = Randomizer.Next(0, 31101);
 				RandomVerse = Bible[Random_Index];
 				
-				int plentymoney = 0;
+				int index = 0;
 				
-				char[] divider = new char[] { ' ' };
 				// The line is split at spaces. The first word is taken as the book name and the
 				// second as "chapter:verse". For a line starting "Gen 3:16", Link_Book is "Gen",
 				// Link_Chapter is "3" and Link_Verse is "16". These fields are kept for the
 				// link-click handlers.
-				string[] morey = RandomVerse.Split(divider);
-							Link_Book = morey[0];
-				string anotherline = morey[1];
+				string[] words = RandomVerse.Split(' ');
+				Link_Book = words[0];
 				
-				char[] divider2 = new char[] { ':' };
+				string[] numbers = words[1].Split(':');
+				Link_Chapter = numbers[0];
+				Link_Verse = numbers[1];
 				
-				string[] splitnow = anotherline.Split(divider2);
-				Link_Chapter = splitnow[0];
-				Link_Verse = splitnow[1];
-				
-				VerseLink.Text = morey[0] + " " + morey[1];
+				VerseLink.Text = words[0] + " " + words[1];
 				
 				// Book_Names and Book_Full_Names are parallel arrays. A matching short name is
 				// replaced by the full name at the same index, which is used in the balloon title.
-				foreach (string my in Book_Names)
+				foreach (string name in Book_Names)
 				{
-					if(morey[0].Trim().Equals(my.Trim()))
+					if(words[0].Trim().Equals(name.Trim()))
 					{
-						morey[0] = Book_Full_Names[plentymoney];
+						words[0] = Book_Full_Names[index];
 					}
-					plentymoney++;
+					index++;
 				}
 				
-				TipTitle = "Random Verse: " + morey[0] + " " + morey[1];
+				TipTitle = "Random Verse: " + words[0] + " " + words[1];
 				
 			    // The balloon timeout is set to the timer interval.
 			    TrayIcon.ShowBalloonTip(timer1.Interval, TipTitle, RandomVerse, ToolTipIcon.Info);
@@ -902,29 +898,25 @@ namespace TraVerse
 		/// </summary>
 		void VerseLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-		int plentymoney = 0;
-		foreach (string my in Book_Names)
+		int index = 0;
+		foreach (string name in Book_Names)
 		{
-			if(Link_Book.Trim().Equals(my.Trim()))
+			if(Link_Book.Trim().Equals(name.Trim()))
 			{
-					int okay = new int();
 					// BookDrop is searched by the full name, which must be text the book list
 					// starts with. If nothing matches, FindString returns -1. Link_Book keeps the short
 					// name, so the next click finds the book again.
-					okay = BookDrop.FindString(Book_Full_Names[plentymoney]);
 					// The book is selected before the chapter and verse, because the chapter and
 					// verse indexes refer to the lists that belong to that book.
-					BookDrop.SelectedIndex = okay;
+					BookDrop.SelectedIndex = BookDrop.FindString(Book_Full_Names[index]);
 					
         			// Link_Chapter and Link_Verse are one-based numbers parsed from the text.
         			// int.Parse throws if the text is not numeric.
-        			int okay2 = int.Parse(Link_Chapter);
-					ChapterDrop.SelectedIndex = okay2 - 1;
+					ChapterDrop.SelectedIndex = int.Parse(Link_Chapter) - 1;
 					
-					int okay3 = int.Parse(Link_Verse);
-					VerseDrop.SelectedIndex = okay3 - 1;
+					VerseDrop.SelectedIndex = int.Parse(Link_Verse) - 1;
 			}
-			plentymoney++;
+			index++;
 		}
 		}
 		
@@ -933,22 +925,18 @@ namespace TraVerse
 		/// </summary>
 		void VerseLink_LinkClicked(object sender, EventArgs e)
 		{
-		int plentymoney = 0;
-		foreach (string my in Book_Names)
+		int index = 0;
+		foreach (string name in Book_Names)
 		{
-			if(Link_Book.Trim().Equals(my.Trim()))
+			if(Link_Book.Trim().Equals(name.Trim()))
 			{
-					int okay = new int();
-					okay = BookDrop.FindString(Book_Full_Names[plentymoney]);
-					BookDrop.SelectedIndex = okay;
+					BookDrop.SelectedIndex = BookDrop.FindString(Book_Full_Names[index]);
 					
-        			int okay2 = int.Parse(Link_Chapter);
-					ChapterDrop.SelectedIndex = okay2 - 1;
+					ChapterDrop.SelectedIndex = int.Parse(Link_Chapter) - 1;
 					
-					int okay3 = int.Parse(Link_Verse);
-					VerseDrop.SelectedIndex = okay3 - 1;
+					VerseDrop.SelectedIndex = int.Parse(Link_Verse) - 1;
 			}
-			plentymoney++;
+			index++;
 		}
 		}
 		
@@ -961,9 +949,7 @@ namespace TraVerse
 			//decrease font
 			if(Main.Font.Size > 8)
 			{
-				float hi = Main.Font.Size;
-				hi = hi - 1;
-				Main.Font = new Font(Main.Font.Name, hi, Main.Font.Style, Main.Font.Unit);
+				Main.Font = new Font(Main.Font.Name, Main.Font.Size - 1, Main.Font.Style, Main.Font.Unit);
 			}
 		}
 		void button2_Click(object sender, EventArgs e)
@@ -971,9 +957,7 @@ namespace TraVerse
 			//increase font on this form
 			if(Main.Font.Size < 64)
 			{
-				float hi = Main.Font.Size;
-				hi = hi + 1;
-				Main.Font = new Font(Main.Font.Name, hi, Main.Font.Style, Main.Font.Unit);
+				Main.Font = new Font(Main.Font.Name, Main.Font.Size + 1, Main.Font.Style, Main.Font.Unit);
 			}
 		}
 	}
