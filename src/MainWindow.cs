@@ -743,7 +743,7 @@ namespace TraVerse
 			// On the first tick only, the verse link is moved into place and its placeholder is hidden.
 			if(First_Tick)
 			{
-				VerseLink.Location = new Point(421,14); First_Tick = false; LinkPlaceholder.Visible = false;
+				VerseLink.Location = LinkPlaceholder.Location; First_Tick = false; LinkPlaceholder.Visible = false;
 			}
 			ticks++;
 			if(ticks == Ticks_Per_Verse)
